@@ -1,0 +1,51 @@
+using System.Net;
+using System.Text;
+using System;
+
+namespace GoogleURLShorter
+{
+    /// <summary>
+    /// Calls the Google URL Shortener REST API and picks fields out of the JSON response by text
+    /// search.
+    /// </summary>
+    public class GoogleUrlShortener
+    {
+        // Shorten a URL
+        public string Shorten(String URL)
+        {
+            // Shorten
+            string jsonData = "{\"longUrl\": \"" + System.Uri.EscapeUriString(URL) + "\"}";
+
+
+			WebClient wc2;
+			WebClient httpWebRequest = new WebClient();
+			httpWebRequest.Encoding = Encoding.UTF8;
+            wc2 = httpWebRequest;
+            wc2.Headers["Content-Type"] = "application/json";
+            // Sends the JSON body as a POST; HTTP errors throw WebException.
+            String responseText = wc2.UploadString(serviceURL, jsonData);
+
+            // Result
+            return responseText.Substring(responseText.IndexOf("\"http://goo.gl/") + 1, 19); 
+        }
+
+        // Expand a URL
+        public string Expand(String URL)
+        {
+
+			WebClient wc;
+			WebClient webClient = new WebClient();
+			webClient.Encoding = Encoding.UTF8;
+            wc = webClient;
+            String responseText = wc.DownloadString("https://www.googleapis.com/urlshortener/v1/url?shortUrl=" + System.Uri.EscapeUriString(URL));
+            // Skips the 12 characters of the label, space and opening quote, then reads up to the
+            // next quote followed by a comma.
+            return responseText.Substring(responseText.IndexOf("\"longUrl\": ") + 12,
+                responseText.IndexOf("\",", responseText.IndexOf("\"longUrl\": ") + 12) - responseText.IndexOf("\"longUrl\": ") - 12);
+        }
+		
+        // Server's URL
+        private string serviceURL = "https://www.googleapis.com/urlshortener/v1/url";
+		
+    }
+}
