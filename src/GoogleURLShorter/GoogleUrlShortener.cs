@@ -10,6 +10,10 @@ namespace GoogleURLShorter
     /// </summary>
     public class GoogleUrlShortener
     {
+        public GoogleUrlShortener() { }
+
+        public GoogleUrlShortener(string serviceURL) { this.serviceURL = serviceURL; }
+
         // Shorten a URL
         public string Shorten(String URL)
         {
@@ -37,7 +41,7 @@ namespace GoogleURLShorter
 			WebClient webClient = new WebClient();
 			webClient.Encoding = Encoding.UTF8;
             wc = webClient;
-            String responseText = wc.DownloadString("https://www.googleapis.com/urlshortener/v1/url?shortUrl=" + System.Uri.EscapeUriString(URL));
+            String responseText = wc.DownloadString(serviceURL + "?shortUrl=" + System.Uri.EscapeUriString(URL));
             // Skips the 12 characters of the label, space and opening quote, then reads up to the
             // next quote followed by a comma.
             return responseText.Substring(responseText.IndexOf("\"longUrl\": ") + 12,
