@@ -4,6 +4,7 @@
 // Start: mono ShortenService.exe PORT
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -42,11 +43,6 @@ public class ShortenService
         }) { IsBackground = true }.Start();
     }
 
-    public void Stop()
-    {
-        listener.Close();
-    }
-
     private void Answer(HttpListenerContext context)
     {
         var request = context.Request;
@@ -67,7 +63,7 @@ public class ShortenService
         context.Response.Close();
     }
 
-    private int Bitly(string path, System.Collections.Specialized.NameValueCollection query, out string answer)
+    private int Bitly(string path, NameValueCollection query, out string answer)
     {
         bool shorten = path.EndsWith("/shorten");
         string address = query[shorten ? "longUrl" : "shortUrl"];
@@ -84,7 +80,7 @@ public class ShortenService
         return 200;
     }
 
-    private int Google(string method, System.Collections.Specialized.NameValueCollection query, string body, out string answer)
+    private int Google(string method, NameValueCollection query, string body, out string answer)
     {
         string shortUrl = query["shortUrl"], longUrl;
         if (method == "POST")
