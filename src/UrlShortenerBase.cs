@@ -39,15 +39,17 @@ public class UrlShortenerBase
         {
             var encode = Encoding.UTF8;
 
-            var wc = new System.Net.WebClient();
-            wc.QueryString = parameters;
-            // The query string comes from the parameters collection; a network or HTTP error
-            // throws out of this method.
-            var b = wc.DownloadData(url);
+            using (var wc = new System.Net.WebClient())
+            {
+                wc.QueryString = parameters;
+                // The query string comes from the parameters collection; a network or HTTP error
+                // throws out of this method.
+                var b = wc.DownloadData(url);
 
-            String returnValue = encode.GetString(b);
+                String returnValue = encode.GetString(b);
 
-            return returnValue;
+                return returnValue;
+            }
         }
 
         protected static String UrlEncode(string str)

@@ -17,20 +17,23 @@ namespace GoogleURLShorter
         // Shorten a URL
         public string Shorten(String URL)
         {
-            // Shorten
-            string jsonData = "{\"longUrl\": \"" + System.Uri.EscapeUriString(URL) + "\"}";
+            // Shorten; the address's own percent signs stay as they are, so none is escaped twice
+            string jsonData = "{\"longUrl\": \"" + System.Uri.EscapeUriString(URL).Replace("%25", "%") + "\"}";
 
 
 			WebClient wc2;
-			WebClient httpWebRequest = new WebClient();
-			httpWebRequest.Encoding = Encoding.UTF8;
-            wc2 = httpWebRequest;
-            wc2.Headers["Content-Type"] = "application/json";
-            // Sends the JSON body as a POST; HTTP errors throw WebException.
-            String responseText = wc2.UploadString(serviceURL, jsonData);
+			using (WebClient httpWebRequest = new WebClient())
+			{
+                httpWebRequest.Encoding = Encoding.UTF8;
+                wc2 = httpWebRequest;
+                wc2.Headers["Content-Type"] = "application/json";
+                // Sends the JSON body as a POST; HTTP errors throw WebException.
+                String responseText = wc2.UploadString(serviceURL, jsonData);
 
-            // Result
-            return responseText.Substring(responseText.IndexOf("\"http://goo.gl/") + 1, 19); 
+                // Result: the "id" field's value, read up to its closing quote
+                int start = responseText.IndexOf("\"id\": \"") + 7;
+                return responseText.Substring(start, responseText.IndexOf("\"", start) - start);
+			}
         }
 
         // Expand a URL
@@ -38,14 +41,19 @@ namespace GoogleURLShorter
         {
 
 			WebClient wc;
-			WebClient webClient = new WebClient();
-			webClient.Encoding = Encoding.UTF8;
-            wc = webClient;
-            String responseText = wc.DownloadString(serviceURL + "?shortUrl=" + System.Uri.EscapeUriString(URL));
-            // Skips the 12 characters of the label, space and opening quote, then reads up to the
-            // next quote followed by a comma.
-            return responseText.Substring(responseText.IndexOf("\"longUrl\": ") + 12,
-                responseText.IndexOf("\",", responseText.IndexOf("\"longUrl\": ") + 12) - responseText.IndexOf("\"longUrl\": ") - 12);
+			using (WebClient webClient = new WebClient())
+			{
+                webClient.Encoding = Encoding.UTF8;
+                wc = webClient;
+                String responseText = wc.DownloadString(serviceURL + "?shortUrl=" + System.Uri.EscapeUriString(URL));
+                // A response without longUrl has no address to give back.
+                if (responseText.IndexOf("\"longUrl\": ") < 0)
+                    throw new WebException(responseText);
+                // Skips the 12 characters of the label, space and opening quote, then reads up to the
+                // next quote followed by a comma.
+                return responseText.Substring(responseText.IndexOf("\"longUrl\": ") + 12,
+                    responseText.IndexOf("\",", responseText.IndexOf("\"longUrl\": ") + 12) - responseText.IndexOf("\"longUrl\": ") - 12);
+			}
         }
 		
         // Server's URL

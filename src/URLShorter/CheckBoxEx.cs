@@ -134,10 +134,13 @@ namespace URLShorter
             }
 
             // Clears the caption area before drawing so older text does not show through.
-            pevent.Graphics.FillRectangle(new SolidBrush(this.BackColor), TextBox.X + 1, TextBox.Y - 1, TextBox.Width, TextBox.Height);
+            using (var brush = new SolidBrush(this.BackColor))
+                pevent.Graphics.FillRectangle(brush, TextBox.X + 1, TextBox.Y - 1, TextBox.Width, TextBox.Height);
             // Half-transparent grey copy offset by one pixel gives the caption a shadow.
-            pevent.Graphics.DrawString(this.Text, this.Font, new SolidBrush(Color.FromArgb(128, Color.DarkGray)), new Rectangle(TextBox.X + 1, TextBox.Y + 1, TextBox.Width, TextBox.Height), sf);
-            pevent.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), TextBox, sf);
+            using (var brush = new SolidBrush(Color.FromArgb(128, Color.DarkGray)))
+                pevent.Graphics.DrawString(this.Text, this.Font, brush, new Rectangle(TextBox.X + 1, TextBox.Y + 1, TextBox.Width, TextBox.Height), sf);
+            using (var brush = new SolidBrush(this.ForeColor))
+                pevent.Graphics.DrawString(this.Text, this.Font, brush, TextBox, sf);
             
             if (Focused)
             {
@@ -147,8 +150,10 @@ namespace URLShorter
                 sf.SetMeasurableCharacterRanges(new CharacterRange[] { characterRange });
                 Region[] Regions = pevent.Graphics.MeasureCharacterRanges(Text, this.Font, TextBox, sf);
                 RectangleF measureRect = Regions[0].GetBounds(pevent.Graphics);
+                Regions[0].Dispose();
                 ControlPaint.DrawFocusRectangle(pevent.Graphics, new Rectangle((int)measureRect.X - 1, (int)measureRect.Y - 1, (int)measureRect.Width + 2, (int)measureRect.Height + 2));
             }
+            sf.Dispose();
         }
 
         protected override void OnTextChanged(System.EventArgs e)

@@ -133,7 +133,7 @@ partial class Form2 : Form
         // 
         // comboBox1
         // 
-        this.comboBox1.DataBindings.Add(new System.Windows.Forms.Binding("TabIndex", global::URLShorter.Properties.Settings.Default, "Service", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+        this.comboBox1.DataBindings.Add(new System.Windows.Forms.Binding("SelectedIndex", global::URLShorter.Properties.Settings.Default, "Service", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
         this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.comboBox1.FormattingEnabled = true;
         this.comboBox1.Items.AddRange(new object[] {

@@ -20,6 +20,7 @@ namespace URLShorter
             sf.LineAlignment = align < 0x10 ? StringAlignment.Near : align < 0x100 ? StringAlignment.Center : StringAlignment.Far;
             Rectangle rect = new Rectangle(this.Padding.Left, this.Padding.Top, this.ClientSize.Width - this.Padding.Horizontal, this.ClientSize.Height - this.Padding.Vertical);
 
+            using (sf)
             using (SolidBrush glow = new SolidBrush(this.GlowColor))
             using (SolidBrush fore = new SolidBrush(this.ForeColor))
             {

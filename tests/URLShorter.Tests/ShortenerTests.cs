@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Text;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace URLShorter.Tests
@@ -9,6 +10,7 @@ namespace URLShorter.Tests
     {
         private const string Long1 = "http://example.com/日本語/path?a=1&b=2";
         private const string Long2 = "https://example.org/検索?q=テスト&x=1";
+        private const string Encoded = "http://example.com/%E6%97%A5?q=100%25";
 
         [Fact]
         public void EachServiceShortensTwoAddressesAndExpandsThemBack()
@@ -30,6 +32,24 @@ namespace URLShorter.Tests
             Assert.NotEqual(goo1, goo2);
             Assert.Equal(Uri.EscapeUriString(Long1), google.Expand(goo1));
             Assert.Equal(Uri.EscapeUriString(Long2), google.Expand(goo2));
+
+            // Percent signs already in an address are not escaped again.
+            Assert.Equal(Encoded, google.Expand(google.Shorten(Encoded)));
+
+            // The short address is the whole "id", whatever its scheme and length.
+            var listener = new HttpListener();
+            string url = "http://127.0.0.1:" + Stand.FreePort() + "/";
+            listener.Prefixes.Add(url);
+            listener.Start();
+            Task.Run(() =>
+            {
+                HttpListenerContext context = listener.GetContext();
+                byte[] answer = Encoding.UTF8.GetBytes("{\n \"kind\": \"urlshortener#url\",\n \"id\": \"https://goo.gl/AbCdEfG\",\n \"longUrl\": \"http://example.com/\"\n}\n");
+                context.Response.OutputStream.Write(answer, 0, answer.Length);
+                context.Response.Close();
+            });
+            Assert.Equal("https://goo.gl/AbCdEfG", new GoogleURLShorter.GoogleUrlShortener(url).Shorten("http://example.com/"));
+            listener.Stop();
         }
 
         [Fact]

@@ -19,12 +19,18 @@ namespace URLShorter.Tests
 
         static Stand()
         {
+            int port = FreePort();
+            new ShortenService(port).Start();
+            Url = "http://127.0.0.1:" + port + "/";
+        }
+
+        public static int FreePort()
+        {
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            new ShortenService(port).Start();
-            Url = "http://127.0.0.1:" + port + "/";
+            return port;
         }
 
         public static BitlyUrlShortener Bitly(string domain)
