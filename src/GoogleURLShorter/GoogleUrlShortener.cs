@@ -21,14 +21,12 @@ namespace GoogleURLShorter
             string jsonData = "{\"longUrl\": \"" + System.Uri.EscapeUriString(URL).Replace("%25", "%") + "\"}";
 
 
-			WebClient wc2;
-			using (WebClient httpWebRequest = new WebClient())
+			using (WebClient wc = new WebClient())
 			{
-                httpWebRequest.Encoding = Encoding.UTF8;
-                wc2 = httpWebRequest;
-                wc2.Headers["Content-Type"] = "application/json";
+                wc.Encoding = Encoding.UTF8;
+                wc.Headers["Content-Type"] = "application/json";
                 // Sends the JSON body as a POST; HTTP errors throw WebException.
-                String responseText = wc2.UploadString(serviceURL, jsonData);
+                String responseText = wc.UploadString(serviceURL, jsonData);
 
                 // Result: the "id" field's value, read up to its closing quote
                 int start = responseText.IndexOf("\"id\": \"") + 7;
@@ -40,11 +38,9 @@ namespace GoogleURLShorter
         public string Expand(String URL)
         {
 
-			WebClient wc;
-			using (WebClient webClient = new WebClient())
+			using (WebClient wc = new WebClient())
 			{
-                webClient.Encoding = Encoding.UTF8;
-                wc = webClient;
+                wc.Encoding = Encoding.UTF8;
                 String responseText = wc.DownloadString(serviceURL + "?shortUrl=" + System.Uri.EscapeUriString(URL));
                 // A response without longUrl has no address to give back.
                 if (responseText.IndexOf("\"longUrl\": ") < 0)
