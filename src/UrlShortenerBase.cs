@@ -46,9 +46,7 @@ public class UrlShortenerBase
                 // throws out of this method.
                 var b = wc.DownloadData(url);
 
-                String returnValue = encode.GetString(b);
-
-                return returnValue;
+                return encode.GetString(b);
             }
         }
 
@@ -98,7 +96,7 @@ public class UrlShortenerBase
                     s[++i].ToString() + s[++i].ToString(),
                     System.Globalization.NumberStyles.HexNumber));
                 else if (c == '+')
-                    bs.Add((byte)0x20);
+                    bs.Add(0x20);
                 else
                     bs.Add((byte)c);
             }
