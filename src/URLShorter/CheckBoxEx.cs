@@ -48,27 +48,26 @@ namespace URLShorter
             set { _checked = value; Refresh(); RaiseCheckChanged(); }
         }
 
-        private System.EventHandler onCheckedChenged;
+        private System.EventHandler onCheckedChanged;
 
         public event System.EventHandler CheckedChanged
         {
-            add { onCheckedChenged += value; }
-            remove { onCheckedChenged -= value; }
+            add { onCheckedChanged += value; }
+            remove { onCheckedChanged -= value; }
         }
 
         protected virtual void OnCheckedChanged(System.EventArgs e)
         {
-            if (onCheckedChenged != null)
+            if (onCheckedChanged != null)
             {
-                onCheckedChenged(this, e);
+                onCheckedChanged(this, e);
             }
         }
 
 
         private void RaiseCheckChanged()
         {
-            System.EventArgs e = new System.EventArgs();
-            OnCheckedChanged(e);
+            OnCheckedChanged(new System.EventArgs());
         }
 
         protected override void OnPaintBackground(PaintEventArgs pevent)
@@ -105,12 +104,12 @@ namespace URLShorter
 
         protected override void OnPaint(PaintEventArgs pevent)
         {
-            var BounceBox = this.ClientRectangle;
+            var BoundBox = this.ClientRectangle;
 
-            var ChkBox = new Point(BounceBox.X, BounceBox.Y);
+            var ChkBox = new Point(BoundBox.X, BoundBox.Y);
             // The width subtracts 16 while the left edge moves 18, so the text box reaches 2
             // pixels past the right edge.
-            var TextBox = new Rectangle(BounceBox.X + 18, BounceBox.Y, BounceBox.Width - 16, BounceBox.Height);
+            var TextBox = new Rectangle(BoundBox.X + 18, BoundBox.Y, BoundBox.Width - 16, BoundBox.Height);
 
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Near;
