@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 /// <summary>
 /// Bit flags that combine with OR, so CONTROL | SHIFT is 0x6.
 /// </summary>

@@ -1,9 +1,5 @@
-using System;
 using System.Windows.Forms;
 using Dotnetrix.Controls;
-using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Runtime.CompilerServices;
 namespace URLShorter
 {
 partial class Form2 : Form

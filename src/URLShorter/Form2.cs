@@ -1,7 +1,5 @@
 using System;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Dotnetrix.Controls;
 using URLShorter.Properties;
 
 namespace URLShorter
