@@ -42,13 +42,14 @@ namespace GoogleURLShorter
 			{
                 wc.Encoding = Encoding.UTF8;
                 String responseText = wc.DownloadString(serviceURL + "?shortUrl=" + System.Uri.EscapeUriString(URL));
+                int label = responseText.IndexOf("\"longUrl\": ");
                 // A response without longUrl has no address to give back.
-                if (responseText.IndexOf("\"longUrl\": ") < 0)
+                if (label < 0)
                     throw new WebException(responseText);
                 // Skips the 12 characters of the label, space and opening quote, then reads up to the
                 // next quote followed by a comma.
-                return responseText.Substring(responseText.IndexOf("\"longUrl\": ") + 12,
-                    responseText.IndexOf("\",", responseText.IndexOf("\"longUrl\": ") + 12) - responseText.IndexOf("\"longUrl\": ") - 12);
+                return responseText.Substring(label + 12,
+                    responseText.IndexOf("\",", label + 12) - label - 12);
 			}
         }
 		
